@@ -1,0 +1,25 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+namespace UnityStandardAssets.CrossPlatformInput
+{
+    public class Restart3 : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
+    {
+        private void OnEnable()
+        {
+        }
+
+        /// <summary>
+        /// Time scale and the pause flag are static across scene loads, so both are reset before
+        /// loading scene 3.
+        /// </summary>
+        public void OnPointerDown(PointerEventData data) //restart the third level while pressing the button
+        {
+            Time.timeScale = 1;
+            Pause1.pau = 0;
+            Application.LoadLevel(3);
+        }
+
+        public void OnPointerUp(PointerEventData data){}
+    }
+}
