@@ -38,8 +38,7 @@ public class Start3sec : MonoBehaviour {
             tm = GetComponent<TextMesh>();
             tm.text = t.ToString();
         }
-        // The comparison is strict, so if s lands on exactly 4.0 the "Go!" text stays.
-        if (s  > 4)//show nothing
+        if (s >= 4)//show nothing
         {
             t = string.Empty;
             tm = GetComponent<TextMesh>();
