@@ -9,7 +9,7 @@ public class cpnts4 : MonoBehaviour {
     private float cp; //define the counter
     public static string finish = "kek"; //time string
     /// <summary>
-    /// Lap label read by krug4. Being static, it keeps its last value across scene loads.
+    /// Lap label read by krug4. It is static, so Start resets it on every load.
     /// </summary>
     public static string Tm = "1/2";
     public GameObject intf;//define the interface
@@ -28,6 +28,7 @@ public class cpnts4 : MonoBehaviour {
         last.transform.position -= Vector3.down * 100; //move the last checkpoint with interface away
         // Raises the gate by 100. It is lowered back at checkpoint 5.
         cp2.transform.position -= Vector3.down * 100;//move the second checkpoint with interface away
+        Tm = "1/2"; //start every race on the first lap
     }
     void OnTriggerEnter(Collider cc)
     {
