@@ -48,11 +48,13 @@ public class RoundTime : MonoBehaviour {// counting the time
                     roundtime = "0," + t;
                 }
             }
-            // When t reaches 60, m increments and the next frame subtracts another 60. At a load
-            // time of 63, t is 60, so m becomes 1.
+            // When t reaches 60, m increments, the string turns to the new minute and the next
+            // frame subtracts another 60. At a load time of 63, t is 60, so m becomes 1 and "1.00"
+            // shows.
             if (t >= k)//count the minutes
             {
                 m++;
+                roundtime = m + ".0" + (t - k);
             }
         }
         else //difining the start value

@@ -33,8 +33,8 @@ public class cpnts2 : MonoBehaviour
             Destroy(cc.gameObject); //destroy the checkpoints
             cp++; //increase the checkpoints counter
         }
-        // The finish fires when the 12th checkpoint is reached.
-        if (cp == 12) // check if it's the last checkpoint
+        // The finish fires when the 12th checkpoint is reached, and only then.
+        if (cc.tag == "cp" && cp == 12) // check if it's the last checkpoint
         {
             // The 3 seconds subtracted match RoundTime, so the saved seconds agree with the
             // displayed time. For example, a load time of 75.4 gives 72.4.

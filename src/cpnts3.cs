@@ -30,13 +30,12 @@ public class cpnts3 : MonoBehaviour {
             Destroy(cc.gameObject); //destroy the checkpoints
             cp++; //increase the checkpoints counter
         }
-        // This check sits outside the tag test, so it is evaluated on every trigger entered while
-        // cp is 17.
-        if (cp == 17) // check if it's the checkpoint before the last
+        // Only the 17th checkpoint itself brings the gate, so it moves once.
+        if (cc.tag == "cp" && cp == 17) // check if it's the checkpoint before the last
         {
             last.transform.position -= Vector3.down * -100; //bring the last checkpoint with interface
         }
-        if (cp == 18) // check if it's the last checkpoint
+        if (cc.tag == "cp" && cp == 18) // check if it's the last checkpoint
         {
             // The 3 seconds subtracted match RoundTime. The float is used for comparison and the
             // string for display.

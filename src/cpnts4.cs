@@ -38,7 +38,7 @@ public class cpnts4 : MonoBehaviour {
             cp++;//increase the checkpoints counter
         }
         // At 5 checkpoints the mid-lap gate is brought into view.
-        if (cp == 5) // check if it's the checkpoint
+        if (cc.tag == "cp" && cp == 5) // check if it's the checkpoint
         {
             cp2.transform.position -= Vector3.down * -100;//bring the checkpoint back
         }
@@ -48,11 +48,11 @@ public class cpnts4 : MonoBehaviour {
             Tm = "2/2";
         }
         // At 10 checkpoints the final gate is brought into view.
-        if (cp == 10) // check if it's the checkpoint before the last
+        if (cc.tag == "cp" && cp == 10) // check if it's the checkpoint before the last
         {
             last.transform.position -= Vector3.down * -100;//bring the last checkpoint with interface
         }
-        if (cp == 11) // check if it's the last checkpoint
+        if (cc.tag == "cp" && cp == 11) // check if it's the last checkpoint
         {
             // The 3 seconds subtracted match RoundTime's countdown offset.
             fintime =  Time.timeSinceLevelLoad - 3; //end the counting of the time

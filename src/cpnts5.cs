@@ -27,7 +27,7 @@ public class cpnts5 : MonoBehaviour {
 			Destroy(cc.gameObject);
 			cp++;
 		}
-		if (cp == 8) {
+		if (cc.tag == "cp" && cp == 8) {
 			// Subtracts three seconds from the level clock, e.g. 45.2 seconds since load records
 			// 42.2.
 			fintime = Time.timeSinceLevelLoad - 3;

@@ -45,7 +45,8 @@ public class GameTests
     }
 
     /// <summary>
-    /// Drives up to the checkpoint that shows the gate, checking that it shows there and not before.
+    /// Drives up to the checkpoint that shows the gate, checking that it shows there and not before,
+    /// and stays when the car enters another trigger.
     /// </summary>
     static void Gate(Game g, int drives, string gate)
     {
@@ -53,7 +54,14 @@ public class GameTests
         Assert.False(Seen(g, gate));
         Drive(g, 1);
         Assert.True(Seen(g, gate));
+        Bump(g);
+        Assert.True(Seen(g, gate));
     }
+
+    /// <summary>
+    /// The car enters a trigger that is no checkpoint.
+    /// </summary>
+    static void Bump(Game g) { Game.Send(g.Find("car"), "OnTriggerEnter", new GameObject("wall").AddComponent(typeof(Collider))); }
 
     static bool Seen(Game g, string name) { return Game.InView(g.Find(name)); }
 
@@ -61,7 +69,8 @@ public class GameTests
 
     /// <summary>
     /// Drives through the last checkpoint and checks the finish: the panel with the time that the
-    /// clock showed, the finish camera alone, the interface gone and the best time saved.
+    /// clock showed, the finish camera alone, the interface gone, the best time saved and the
+    /// panel staying when the car enters another trigger.
     /// </summary>
     static string Finish(Game g, string label, string key)
     {
@@ -74,6 +83,8 @@ public class GameTests
         Assert.False(g.Find("intf").activeInHierarchy);
         Assert.False(g.Find("rtime").activeInHierarchy);
         Assert.Equal(shown, "Time: " + PlayerPrefs.GetString(key));
+        Bump(g);
+        Assert.True(Seen(g, "f"));
         return shown;
     }
 
