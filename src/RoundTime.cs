@@ -8,7 +8,6 @@ using System;
 public class RoundTime : MonoBehaviour {// counting the time 
     public static string roundtime; // define the time string
     double t; // define the variables
-    float tr;
     float m;
     /// <summary>
     /// Seconds per minute. It is also the threshold at which m increments.

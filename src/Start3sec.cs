@@ -2,7 +2,6 @@ using UnityEngine;
 
 public class Start3sec : MonoBehaviour {
     TextMesh tm;
-    string t;
     float s = 0;
     void Update()
     {
@@ -16,33 +15,28 @@ public class Start3sec : MonoBehaviour {
         // starting to count after 4.
         if (s >= 0 & s < 1)//show 3
         {
-            t = "3";
             tm = GetComponent<TextMesh>();
-            tm.text = t.ToString();
+            tm.text = "3";
         }
         if (s >= 1 & s < 2)// show 2
         {
-            t = "2";
             tm = GetComponent<TextMesh>();
-            tm.text = t.ToString();
+            tm.text = "2";
         }
         if (s >= 2 & s < 3)// show 1
         {
-            t = "1";
             tm = GetComponent<TextMesh>();
-            tm.text = t.ToString();
+            tm.text = "1";
         }
         if (s >= 3 & s < 4)// show "Go!"
         {
-            t = "Go!";
             tm = GetComponent<TextMesh>();
-            tm.text = t.ToString();
+            tm.text = "Go!";
         }
         if (s >= 4)//show nothing
         {
-            t = string.Empty;
             tm = GetComponent<TextMesh>();
-            tm.text = t.ToString();
+            tm.text = string.Empty;
         }
     }
 }
