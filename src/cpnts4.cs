@@ -11,7 +11,7 @@ public class cpnts4 : MonoBehaviour {
     /// <summary>
     /// Lap label read by krug4. It is static, so Start resets it on every load.
     /// </summary>
-    public static string Tm = "1/2";
+    public static string Kr = "1/2";
     public GameObject intf;//define the interface
     public GameObject last;//define the last checkpoint with interface
     public Camera camend; //define the camera
@@ -28,7 +28,7 @@ public class cpnts4 : MonoBehaviour {
         last.transform.position -= Vector3.down * 100; //move the last checkpoint with interface away
         // Raises the gate by 100. It is lowered back at checkpoint 5.
         cp2.transform.position -= Vector3.down * 100;//move the second checkpoint with interface away
-        Tm = "1/2"; //start every race on the first lap
+        Kr = "1/2"; //start every race on the first lap
     }
     void OnTriggerEnter(Collider cc)
     {
@@ -45,7 +45,7 @@ public class cpnts4 : MonoBehaviour {
         // Reaching 6 checkpoints means the second lap has started.
         if (cp == 6) // change the laps panel from 1/2 to 2/2
         {
-            Tm = "2/2";
+            Kr = "2/2";
         }
         // At 10 checkpoints the final gate is brought into view.
         if (cc.tag == "cp" && cp == 10) // check if it's the checkpoint before the last

@@ -9,6 +9,6 @@ public class krug4 : MonoBehaviour {
     void Update()
     {
         tm = GetComponent<TextMesh>();
-        tm.text = "Lap: " + cpnts4.Tm;
+        tm.text = "Lap: " + cpnts4.Kr;
     }
 }
