@@ -1,4 +1,4 @@
-// Each job of the game played through the example's own levels and input.
+// Each part of the game played through the example's own levels and input.
 using UnityEngine;
 using UnityStandardAssets.CrossPlatformInput;
 using Xunit;
